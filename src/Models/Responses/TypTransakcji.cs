@@ -1,0 +1,8 @@
+namespace Mt940.Models.Responses
+{
+    public enum TypTransakcji
+    {
+        Przelew,
+        Wyplata
+    }
+}
