@@ -35,7 +35,7 @@ namespace Mt940.Utils
             result += $":28C: {wb.DataOd:MMyyyy}\n";
             // The sign letter comes from the opening balance, and the amount is written without
             // its sign, so the letter alone carries the direction.
-            result += $":60F:{(wb.SaldoPoczatkowe.LongToDecimal() >= 0 ? 'C' : 'D')}{wb.DataDo:yyMMdd}{wb.Waluta}{Math.Abs(wb.SaldoPoczatkowe).LongToDecimal()}\n";
+            result += $":60F:{(wb.SaldoPoczatkowe.LongToDecimal() >= 0 ? 'C' : 'D')}{wb.DataOd:yyMMdd}{wb.Waluta}{Math.Abs(wb.SaldoPoczatkowe).LongToDecimal()}\n";
 
             return result;
         }
@@ -44,10 +44,10 @@ namespace Mt940.Utils
         {
             var result = string.Empty;
 
-            // Both closing lines always carry the letter D whatever the sign of the closing
-            // balance, and the value keeps its own sign.
-            result += $":62F:D{wb.DataOd:yyMMdd}{wb.Waluta}{wb.SaldoKoncowe.LongToDecimal()}\n";
-            result += $":64:D{wb.DataDo:yyMMdd}{wb.Waluta}{wb.SaldoKoncowe.LongToDecimal()}\n";
+            // As in :60F:, the letter comes from the sign of the closing balance and the amount
+            // is written without its sign.
+            result += $":62F:{(wb.SaldoKoncowe.LongToDecimal() >= 0 ? 'C' : 'D')}{wb.DataDo:yyMMdd}{wb.Waluta}{Math.Abs(wb.SaldoKoncowe).LongToDecimal()}\n";
+            result += $":64:{(wb.SaldoKoncowe.LongToDecimal() >= 0 ? 'C' : 'D')}{wb.DataDo:yyMMdd}{wb.Waluta}{Math.Abs(wb.SaldoKoncowe).LongToDecimal()}\n";
 
             return result;
         }
