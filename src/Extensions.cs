@@ -8,7 +8,7 @@ namespace Mt940.Utils
         /// </summary>
         public static string GetNrRachunkuFromNrKonta(this string nr)
         {
-            if (nr == null || nr.Length < 0x1a)
+            if (nr == null || nr.Length < 26)
             {
                 return string.Empty;
             }
