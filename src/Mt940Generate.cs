@@ -61,8 +61,7 @@ namespace Mt940.Utils
                 p.Kwota.LongToStr(","));
 
             // Every entry is labelled as a transfer, whatever its transaction type.
-            string Typ = "przelew";
-            result += $":86:<00{Typ}<\n";
+            result += ":86:<00przelew<\n";
             result += "<20" + p.Tytul + "\n";
             result += "<27" + p.NawaKnt + "\n";
             result += "<29" + p.AdresKnt + "\n";
